@@ -234,8 +234,8 @@ namespace SDAP
 			
 			try
 					{
-						// When not editing, a new row keyed by Data.CurID is added, so calling
-						// this twice for one plot adds two rows.
+						// When not editing, a new row keyed by Data.CurID is added; the plot then
+						// counts as editing, so a later save updates that row.
 						if(Data.BlEditing == false)
 						{
 							
@@ -262,6 +262,7 @@ namespace SDAP
 							
 						//add the record
 						Data.DsData.Tables["tbl_Plots"].Rows.Add(tmpRow);
+						Data.BlEditing = true;
 
 						}
 						else
