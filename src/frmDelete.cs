@@ -61,7 +61,7 @@ namespace SDAP
 			// 
 			this.btnDelete.Location = new System.Drawing.Point(141, 245);
 			this.btnDelete.Name = "btnDelete";
-			this.btnDelete.Size = new System.Drawing.Size(72, 20);
+			this.btnDelete.Size = new System.Drawing.Size(72, 22);
 			this.btnDelete.TabIndex = 1;
 			this.btnDelete.Text = "Delete";
 			this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
@@ -70,7 +70,7 @@ namespace SDAP
 			// 
 			this.btnBack.Location = new System.Drawing.Point(28, 245);
 			this.btnBack.Name = "btnBack";
-			this.btnBack.Size = new System.Drawing.Size(72, 20);
+			this.btnBack.Size = new System.Drawing.Size(72, 22);
 			this.btnBack.TabIndex = 2;
 			this.btnBack.Text = "Back";
 			this.btnBack.Click += new System.EventHandler(this.btnBack_Click);

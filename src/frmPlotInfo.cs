@@ -169,7 +169,7 @@ namespace SDAP
 			// 
 			this.btnBack.Location = new System.Drawing.Point(28, 245);
 			this.btnBack.Name = "btnBack";
-			this.btnBack.Size = new System.Drawing.Size(72, 20);
+			this.btnBack.Size = new System.Drawing.Size(72, 22);
 			this.btnBack.TabIndex = 7;
 			this.btnBack.Text = "Back";
 			this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
@@ -178,7 +178,7 @@ namespace SDAP
 			// 
 			this.btnNext.Location = new System.Drawing.Point(141, 245);
 			this.btnNext.Name = "btnNext";
-			this.btnNext.Size = new System.Drawing.Size(72, 20);
+			this.btnNext.Size = new System.Drawing.Size(72, 22);
 			this.btnNext.TabIndex = 8;
 			this.btnNext.Text = "Next";
 			this.btnNext.Click += new System.EventHandler(this.btnNext_Click);

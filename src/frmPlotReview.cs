@@ -68,7 +68,7 @@ namespace SDAP
 			// 
 			this.btnCancel.Location = new System.Drawing.Point(27, 233);
 			this.btnCancel.Name = "btnCancel";
-			this.btnCancel.Size = new System.Drawing.Size(72, 20);
+			this.btnCancel.Size = new System.Drawing.Size(72, 22);
 			this.btnCancel.TabIndex = 1;
 			this.btnCancel.Text = "Cancel";
 			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
@@ -77,7 +77,7 @@ namespace SDAP
 			// 
 			this.btnEdit.Location = new System.Drawing.Point(146, 233);
 			this.btnEdit.Name = "btnEdit";
-			this.btnEdit.Size = new System.Drawing.Size(72, 20);
+			this.btnEdit.Size = new System.Drawing.Size(72, 22);
 			this.btnEdit.TabIndex = 2;
 			this.btnEdit.Text = "Edit";
 			this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
@@ -150,8 +150,8 @@ namespace SDAP
 
 		private void btnEdit_Click(object sender, System.EventArgs e)
 		{
-			// VisibleRowCount of 0 means an empty table, which leaves no current row to read.
-			if (dataGrid1.VisibleRowCount == 0)
+			// An empty table or the grid's new row (*) leaves a current row with no RecordID to read.
+			if (dataGrid1[dataGrid1.CurrentCell.RowNumber, 0] is DBNull)
 			{
 				MessageBox.Show("There is no plot data to edit!");
 				return;

@@ -363,7 +363,7 @@ namespace SDAP
 			// 
 			this.btnBack.Location = new System.Drawing.Point(2, 245);
 			this.btnBack.Name = "btnBack";
-			this.btnBack.Size = new System.Drawing.Size(76, 20);
+			this.btnBack.Size = new System.Drawing.Size(76, 22);
 			this.btnBack.TabIndex = 20;
 			this.btnBack.Text = "Back";
 			this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
@@ -372,7 +372,7 @@ namespace SDAP
 			// 
 			this.btnCubicPer.Location = new System.Drawing.Point(82, 245);
 			this.btnCubicPer.Name = "btnCubicPer";
-			this.btnCubicPer.Size = new System.Drawing.Size(76, 20);
+			this.btnCubicPer.Size = new System.Drawing.Size(76, 22);
 			this.btnCubicPer.TabIndex = 21;
 			this.btnCubicPer.Text = "Cubic Yards";
 			this.btnCubicPer.Click += new System.EventHandler(this.btnCubicPer_Click);
@@ -381,7 +381,7 @@ namespace SDAP
 			// 
 			this.btnNext.Location = new System.Drawing.Point(162, 245);
 			this.btnNext.Name = "btnNext";
-			this.btnNext.Size = new System.Drawing.Size(76, 20);
+			this.btnNext.Size = new System.Drawing.Size(76, 22);
 			this.btnNext.TabIndex = 22;
 			this.btnNext.Text = "Next";
 			this.btnNext.Click += new System.EventHandler(this.btnNext_Click);

@@ -96,7 +96,7 @@ namespace SDAP
 			// 
 			this.btnRow1.Location = new System.Drawing.Point(142, 15);
 			this.btnRow1.Name = "btnRow1";
-			this.btnRow1.Size = new System.Drawing.Size(72, 20);
+			this.btnRow1.Size = new System.Drawing.Size(72, 22);
 			this.btnRow1.TabIndex = 0;
 			this.btnRow1.Text = "0";
 			this.btnRow1.Click += new System.EventHandler(this.btnRow1_Click);
@@ -163,7 +163,7 @@ namespace SDAP
 			// 
 			this.btnRow2.Location = new System.Drawing.Point(142, 41);
 			this.btnRow2.Name = "btnRow2";
-			this.btnRow2.Size = new System.Drawing.Size(72, 20);
+			this.btnRow2.Size = new System.Drawing.Size(72, 22);
 			this.btnRow2.TabIndex = 15;
 			this.btnRow2.Text = "0";
 			this.btnRow2.Click += new System.EventHandler(this.btnRow2_Click);
@@ -172,7 +172,7 @@ namespace SDAP
 			// 
 			this.btnRow3.Location = new System.Drawing.Point(142, 67);
 			this.btnRow3.Name = "btnRow3";
-			this.btnRow3.Size = new System.Drawing.Size(72, 20);
+			this.btnRow3.Size = new System.Drawing.Size(72, 22);
 			this.btnRow3.TabIndex = 16;
 			this.btnRow3.Text = " 0";
 			this.btnRow3.Click += new System.EventHandler(this.btnRow3_Click);
@@ -181,7 +181,7 @@ namespace SDAP
 			// 
 			this.btnRow4.Location = new System.Drawing.Point(142, 93);
 			this.btnRow4.Name = "btnRow4";
-			this.btnRow4.Size = new System.Drawing.Size(72, 20);
+			this.btnRow4.Size = new System.Drawing.Size(72, 22);
 			this.btnRow4.TabIndex = 17;
 			this.btnRow4.Text = "0";
 			this.btnRow4.Click += new System.EventHandler(this.btnRow4_Click);
@@ -190,7 +190,7 @@ namespace SDAP
 			// 
 			this.btnRow5.Location = new System.Drawing.Point(142, 119);
 			this.btnRow5.Name = "btnRow5";
-			this.btnRow5.Size = new System.Drawing.Size(72, 20);
+			this.btnRow5.Size = new System.Drawing.Size(72, 22);
 			this.btnRow5.TabIndex = 18;
 			this.btnRow5.Text = "0";
 			this.btnRow5.Click += new System.EventHandler(this.btnRow5_Click);
@@ -199,7 +199,7 @@ namespace SDAP
 			// 
 			this.btnRow6.Location = new System.Drawing.Point(142, 145);
 			this.btnRow6.Name = "btnRow6";
-			this.btnRow6.Size = new System.Drawing.Size(72, 20);
+			this.btnRow6.Size = new System.Drawing.Size(72, 22);
 			this.btnRow6.TabIndex = 19;
 			this.btnRow6.Text = "0";
 			this.btnRow6.Click += new System.EventHandler(this.btnRow6_Click);
@@ -208,7 +208,7 @@ namespace SDAP
 			// 
 			this.btnRow7.Location = new System.Drawing.Point(142, 171);
 			this.btnRow7.Name = "btnRow7";
-			this.btnRow7.Size = new System.Drawing.Size(72, 20);
+			this.btnRow7.Size = new System.Drawing.Size(72, 22);
 			this.btnRow7.TabIndex = 20;
 			this.btnRow7.Text = "0";
 			this.btnRow7.Click += new System.EventHandler(this.btnRow7_Click);
@@ -217,7 +217,7 @@ namespace SDAP
 			// 
 			this.btnAddSub.Location = new System.Drawing.Point(142, 210);
 			this.btnAddSub.Name = "btnAddSub";
-			this.btnAddSub.Size = new System.Drawing.Size(72, 20);
+			this.btnAddSub.Size = new System.Drawing.Size(72, 22);
 			this.btnAddSub.TabIndex = 21;
 			this.btnAddSub.Text = "ADD";
 			this.btnAddSub.Click += new System.EventHandler(this.btnAddSub_Click);
@@ -226,7 +226,7 @@ namespace SDAP
 			// 
 			this.btnBack.Location = new System.Drawing.Point(28, 245);
 			this.btnBack.Name = "btnBack";
-			this.btnBack.Size = new System.Drawing.Size(72, 20);
+			this.btnBack.Size = new System.Drawing.Size(72, 22);
 			this.btnBack.TabIndex = 22;
 			this.btnBack.Text = "Back";
 			this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
@@ -235,7 +235,7 @@ namespace SDAP
 			// 
 			this.btnNext.Location = new System.Drawing.Point(142, 245);
 			this.btnNext.Name = "btnNext";
-			this.btnNext.Size = new System.Drawing.Size(72, 20);
+			this.btnNext.Size = new System.Drawing.Size(72, 22);
 			this.btnNext.TabIndex = 23;
 			this.btnNext.Text = "Next";
 			this.btnNext.Click += new System.EventHandler(this.btnNext_Click);

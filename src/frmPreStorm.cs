@@ -90,7 +90,7 @@ namespace SDAP
 			// 
 			this.btnRow1.Location = new System.Drawing.Point(142, 15);
 			this.btnRow1.Name = "btnRow1";
-			this.btnRow1.Size = new System.Drawing.Size(72, 20);
+			this.btnRow1.Size = new System.Drawing.Size(72, 22);
 			this.btnRow1.TabIndex = 0;
 			this.btnRow1.Text = "0";
 			this.btnRow1.Click += new System.EventHandler(this.btnCount_Click);
@@ -106,7 +106,7 @@ namespace SDAP
 			// 
 			this.btnRow2.Location = new System.Drawing.Point(142, 41);
 			this.btnRow2.Name = "btnRow2";
-			this.btnRow2.Size = new System.Drawing.Size(72, 20);
+			this.btnRow2.Size = new System.Drawing.Size(72, 22);
 			this.btnRow2.TabIndex = 1;
 			this.btnRow2.Text = "0";
 			this.btnRow2.Click += new System.EventHandler(this.btnCount_Click);
@@ -122,7 +122,7 @@ namespace SDAP
 			// 
 			this.btnRow3.Location = new System.Drawing.Point(142, 67);
 			this.btnRow3.Name = "btnRow3";
-			this.btnRow3.Size = new System.Drawing.Size(72, 20);
+			this.btnRow3.Size = new System.Drawing.Size(72, 22);
 			this.btnRow3.TabIndex = 2;
 			this.btnRow3.Text = "0";
 			this.btnRow3.Click += new System.EventHandler(this.btnCount_Click);
@@ -138,7 +138,7 @@ namespace SDAP
 			// 
 			this.btnRow4.Location = new System.Drawing.Point(142, 93);
 			this.btnRow4.Name = "btnRow4";
-			this.btnRow4.Size = new System.Drawing.Size(72, 20);
+			this.btnRow4.Size = new System.Drawing.Size(72, 22);
 			this.btnRow4.TabIndex = 3;
 			this.btnRow4.Text = "0";
 			this.btnRow4.Click += new System.EventHandler(this.btnCount_Click);
@@ -154,7 +154,7 @@ namespace SDAP
 			// 
 			this.btnRow5.Location = new System.Drawing.Point(142, 119);
 			this.btnRow5.Name = "btnRow5";
-			this.btnRow5.Size = new System.Drawing.Size(72, 20);
+			this.btnRow5.Size = new System.Drawing.Size(72, 22);
 			this.btnRow5.TabIndex = 4;
 			this.btnRow5.Text = "0";
 			this.btnRow5.Click += new System.EventHandler(this.btnCount_Click);
@@ -170,7 +170,7 @@ namespace SDAP
 			// 
 			this.btnRow6.Location = new System.Drawing.Point(142, 145);
 			this.btnRow6.Name = "btnRow6";
-			this.btnRow6.Size = new System.Drawing.Size(72, 20);
+			this.btnRow6.Size = new System.Drawing.Size(72, 22);
 			this.btnRow6.TabIndex = 5;
 			this.btnRow6.Text = "0";
 			this.btnRow6.Click += new System.EventHandler(this.btnCount_Click);
@@ -186,7 +186,7 @@ namespace SDAP
 			// 
 			this.btnRow7.Location = new System.Drawing.Point(142, 171);
 			this.btnRow7.Name = "btnRow7";
-			this.btnRow7.Size = new System.Drawing.Size(72, 20);
+			this.btnRow7.Size = new System.Drawing.Size(72, 22);
 			this.btnRow7.TabIndex = 6;
 			this.btnRow7.Text = "0";
 			this.btnRow7.Click += new System.EventHandler(this.btnCount_Click);
@@ -202,7 +202,7 @@ namespace SDAP
 			// 
 			this.btnAddSub.Location = new System.Drawing.Point(142, 210);
 			this.btnAddSub.Name = "btnAddSub";
-			this.btnAddSub.Size = new System.Drawing.Size(72, 20);
+			this.btnAddSub.Size = new System.Drawing.Size(72, 22);
 			this.btnAddSub.TabIndex = 7;
 			this.btnAddSub.Text = "ADD";
 			this.btnAddSub.Click += new System.EventHandler(this.btnAddSub_Click);
@@ -211,7 +211,7 @@ namespace SDAP
 			// 
 			this.btnBack.Location = new System.Drawing.Point(28, 245);
 			this.btnBack.Name = "btnBack";
-			this.btnBack.Size = new System.Drawing.Size(72, 20);
+			this.btnBack.Size = new System.Drawing.Size(72, 22);
 			this.btnBack.TabIndex = 8;
 			this.btnBack.Text = "Back";
 			this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
@@ -220,7 +220,7 @@ namespace SDAP
 			// 
 			this.btnNext.Location = new System.Drawing.Point(142, 245);
 			this.btnNext.Name = "btnNext";
-			this.btnNext.Size = new System.Drawing.Size(72, 20);
+			this.btnNext.Size = new System.Drawing.Size(72, 22);
 			this.btnNext.TabIndex = 9;
 			this.btnNext.Text = "Next";
 			this.btnNext.Click += new System.EventHandler(this.btnNext_Click);

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -67,6 +68,32 @@ namespace SDAP.Tests
 			Assert.Equal(2, plots.Rows.Count);
 			Assert.Equal(new object[] { 1, "Elm Street" }, new[] { plots.Rows[0]["RecordID"], plots.Rows[0]["OnStreet"] });
 			Assert.Equal(new object[] { 2, "Oak" }, new[] { plots.Rows[1]["RecordID"], plots.Rows[1]["OnStreet"] });
+		}
+
+		[Fact]
+		public void EditWithNoPlotSaysSoOnAnEmptyTableAndOnTheNewRow()
+		{
+			Start(Shipped());
+			Click(Data.gFrmStart, "btnReview");
+			Click(Data.gFrmPlotReview, "btnEdit");
+			Click(Data.gFrmPlotReview, "btnCancel");
+			NewPlot("Elm", "150", "12");
+			Click(Data.gFrmTally, "btnSave");
+			Click(Data.gFrmTally, "btnQuit");
+			NewPlot("Oak", "80", "10");
+			Click(Data.gFrmTally, "btnSave");
+			Click(Data.gFrmTally, "btnQuit");
+			Click(Data.gFrmStart, "btnReview");
+			Data.gFrmPlotReview.dataGrid1.CurrentCell = new DataGridCell(2, 0);
+			Click(Data.gFrmPlotReview, "btnEdit");
+
+			Assert.Equal(new[] { "There is no plot data to edit!", "Data Saved", "Data Saved", "There is no plot data to edit!" }, Messages);
+			Assert.True(Data.gFrmPlotReview.Visible);
+			Assert.False(Data.gFrmPlotInfo.Visible);
+			EditPlot(1);
+			Assert.Equal("Oak", Data.gFrmPlotInfo.txtOnStreet.Text);
+			Click(Data.gFrmTally, "btnSave");
+			Assert.Equal(new object[] { 1, 2 }, Saved("tbl_Plots").Rows.Cast<DataRow>().Select(r => r["RecordID"]));
 		}
 
 		[Fact]
