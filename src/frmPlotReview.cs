@@ -146,6 +146,7 @@ namespace SDAP
 		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
 			Data.gFrmStart.Show();
+			this.Hide();
 		}
 
 		private void btnEdit_Click(object sender, System.EventArgs e)

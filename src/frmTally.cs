@@ -189,6 +189,7 @@ namespace SDAP
 				else
 				{
 					MessageBox.Show("Data NOT Saved", "", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button3);
+					return;
 				}
 			}
 			// check to see if records exist in prestorm
@@ -217,6 +218,7 @@ namespace SDAP
 		private void btnQuit_Click(object sender, System.EventArgs e)
 		{
 			Data.gFrmStart.Show();
+			this.Hide();
 			// Resetting the flag lets the next plot be written by the next save.
 			blsaved=false;
 		}
@@ -321,6 +323,7 @@ namespace SDAP
 				else
 				{
 					MessageBox.Show("Data NOT Saved", "", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button3);	
+					return;
 
 				}
 			}
