@@ -3,8 +3,8 @@ using System;
 namespace SDAP
 {
 	/// <summary>
-	/// Hazard-prune counter for seven distance bands. Each band's count is kept in i and shown in
-	/// its button's text.
+	/// Hazard-prune counter for seven distance bands. Each band's count is kept in _counts and
+	/// shown in its button's text.
 	/// </summary>
 	public class frmPostStorm : System.Windows.Forms.Form
 	{
@@ -32,13 +32,13 @@ namespace SDAP
 		/// True while taps add and false while they subtract. One mode serves all seven buttons,
 		/// and neither StartAdd nor StartEdit resets it.
 		/// </summary>
-		private bool v = true; // add
+		private bool _blAdd = true;
 		private System.Windows.Forms.Label label8;
 		/// <summary>
-		/// i[0] backs btnRow1 through to i[6] for btnRow7. Every change must update both so the
-		/// button shows the stored count.
+		/// _counts[0] backs btnRow1 through to _counts[6] for btnRow7. Every change must update both
+		/// so the button shows the stored count.
 		/// </summary>
-		private int[] i = new int[7];
+		private int[] _counts = new int[7];
 		private System.Windows.Forms.Button btnBack;
 		private System.Windows.Forms.Button btnNext;
 	
@@ -286,13 +286,13 @@ namespace SDAP
 			this.btnRow5.Text = "0";
 			this.btnRow6.Text = "0";
 			this.btnRow7.Text = "0";
-			i[0] = 0;
-			i[1] = 0;
-			i[2] = 0;
-			i[3] = 0;
-			i[4] = 0;
-			i[5] = 0;
-			i[6] = 0;	
+			_counts[0] = 0;
+			_counts[1] = 0;
+			_counts[2] = 0;
+			_counts[3] = 0;
+			_counts[4] = 0;
+			_counts[5] = 0;
+			_counts[6] = 0;	
 		}
 
 		public void StartEdit()
@@ -308,44 +308,44 @@ namespace SDAP
 			this.btnRow7.Text = curRecordPost[0]["ROW_43"].ToString();
 			// Counts are parsed back from the button text, so an empty or non-integer stored value
 			// throws here.
-			i[0] = Int32.Parse(this.btnRow1.Text);
-			i[1] = Int32.Parse(this.btnRow2.Text);
-			i[2] = Int32.Parse(this.btnRow3.Text);
-			i[3] = Int32.Parse(this.btnRow4.Text);
-			i[4] = Int32.Parse(this.btnRow5.Text);
-			i[5] = Int32.Parse(this.btnRow6.Text);
-			i[6] = Int32.Parse(this.btnRow7.Text);
+			_counts[0] = Int32.Parse(this.btnRow1.Text);
+			_counts[1] = Int32.Parse(this.btnRow2.Text);
+			_counts[2] = Int32.Parse(this.btnRow3.Text);
+			_counts[3] = Int32.Parse(this.btnRow4.Text);
+			_counts[4] = Int32.Parse(this.btnRow5.Text);
+			_counts[5] = Int32.Parse(this.btnRow6.Text);
+			_counts[6] = Int32.Parse(this.btnRow7.Text);
 		}
 
 		private void btnRow1_Click(object sender, System.EventArgs e)
 		{
-			if( v == true )
+			if( _blAdd == true )
 			{
-				i[0]++;
-				this.btnRow1.Text = i[0].ToString();
+				_counts[0]++;
+				this.btnRow1.Text = _counts[0].ToString();
 			}
 			else
 			{
 				// Nothing stops this going below zero, so a count of 0 becomes -1.
-				i[0]--;
-				this.btnRow1.Text = i[0].ToString();
+				_counts[0]--;
+				this.btnRow1.Text = _counts[0].ToString();
 			}
 		}
 
 		/// <summary>
-		/// The button label always follows v, so the crew can see which way the next tap goes.
+		/// The button label always follows _blAdd, so the crew can see which way the next tap goes.
 		/// </summary>
 		private void btnAddSub_Click(object sender, System.EventArgs e)
 		{
-			if( v == true )
+			if( _blAdd == true )
 			{ 
 				this.btnAddSub.Text = "SUBTRACT";
-				v = false;
+				_blAdd = false;
 			}
 			else
 			{ 
 				this.btnAddSub.Text = "ADD";
-				v = true;
+				_blAdd = true;
 			}
 		}
 
@@ -356,85 +356,85 @@ namespace SDAP
 
 		private void btnRow2_Click(object sender, System.EventArgs e)
 		{
-			if( v == true )
+			if( _blAdd == true )
 			{
-				i[1]++;
-				this.btnRow2.Text = i[1].ToString();
+				_counts[1]++;
+				this.btnRow2.Text = _counts[1].ToString();
 			}
 			else
 			{
-				i[1]--;
-				this.btnRow2.Text = i[1].ToString();
+				_counts[1]--;
+				this.btnRow2.Text = _counts[1].ToString();
 			}
 		}
 
 		private void btnRow3_Click(object sender, System.EventArgs e)
 		{
-			if( v == true )
+			if( _blAdd == true )
 			{
-				i[2]++;
-				this.btnRow3.Text = i[2].ToString();
+				_counts[2]++;
+				this.btnRow3.Text = _counts[2].ToString();
 			}
 			else
 			{
-				i[2]--;
-				this.btnRow3.Text = i[2].ToString();
+				_counts[2]--;
+				this.btnRow3.Text = _counts[2].ToString();
 			}
 		}
 
 		private void btnRow4_Click(object sender, System.EventArgs e)
 		{
-			if( v == true )
+			if( _blAdd == true )
 			{
-				i[3]++;
-				this.btnRow4.Text = i[3].ToString();
+				_counts[3]++;
+				this.btnRow4.Text = _counts[3].ToString();
 			}
 			else
 			{
-				i[3]--;
-				this.btnRow4.Text = i[3].ToString();
+				_counts[3]--;
+				this.btnRow4.Text = _counts[3].ToString();
 			}
 		}
 
 		private void btnRow5_Click(object sender, System.EventArgs e)
 		{
-			if( v == true )
+			if( _blAdd == true )
 			{
-				i[4]++;
-				this.btnRow5.Text = i[4].ToString();
+				_counts[4]++;
+				this.btnRow5.Text = _counts[4].ToString();
 			}
 			else
 			{
-				i[4]--;
-				this.btnRow5.Text = i[4].ToString();
+				_counts[4]--;
+				this.btnRow5.Text = _counts[4].ToString();
 			}
 		}
 
 		private void btnRow6_Click(object sender, System.EventArgs e)
 		{
-			if( v == true )
+			if( _blAdd == true )
 			{
-				i[5]++;
-				this.btnRow6.Text = i[5].ToString();
+				_counts[5]++;
+				this.btnRow6.Text = _counts[5].ToString();
 			}
 			else
 			{
-				i[5]--;
-				this.btnRow6.Text = i[5].ToString();
+				_counts[5]--;
+				this.btnRow6.Text = _counts[5].ToString();
 			}
 		}
 
 		private void btnRow7_Click(object sender, System.EventArgs e)
 		{
-			if( v == true )
+			if( _blAdd == true )
 			{
-				i[6]++;
-				this.btnRow7.Text = i[6].ToString();
+				_counts[6]++;
+				this.btnRow7.Text = _counts[6].ToString();
 			}
 			else
 			{
-				i[6]--;
-				this.btnRow7.Text = i[6].ToString();
+				_counts[6]--;
+				this.btnRow7.Text = _counts[6].ToString();
 			}
 		}
 
