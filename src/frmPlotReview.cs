@@ -116,10 +116,10 @@ namespace SDAP
 			// reads to find the selected plot.
 			recid.Width = 0;
 			
-			DataGridTextBoxColumn total = new DataGridTextBoxColumn();
-			total.MappingName = "PlotNumber";
-			total.HeaderText = "PlotNo.";
-			total.Width = 80;
+			DataGridTextBoxColumn plotNo = new DataGridTextBoxColumn();
+			plotNo.MappingName = "PlotNumber";
+			plotNo.HeaderText = "PlotNo.";
+			plotNo.Width = 80;
 			
 			DataGridTextBoxColumn street = new DataGridTextBoxColumn();
 			street.MappingName = "OnStreet";
@@ -134,7 +134,7 @@ namespace SDAP
 			toAdd.HeaderText = "To";
 			
 			dgStyle.GridColumnStyles.Add(recid);
-			dgStyle.GridColumnStyles.Add(total);
+			dgStyle.GridColumnStyles.Add(plotNo);
 			dgStyle.GridColumnStyles.Add(street);
 			dgStyle.GridColumnStyles.Add(fromAdd);
 			dgStyle.GridColumnStyles.Add(toAdd);
