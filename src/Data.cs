@@ -54,8 +54,7 @@ namespace SDAP
 		}
 	
 		/// <summary>
-		/// Column positions in tbl_PlotLookup. GetBind reads row[0] to row[5] by position in this
-		/// order.
+		/// Column positions in tbl_PlotLookup, by which GetBind reads a lookup row.
 		/// </summary>
 		public enum db_PlotLookup
 		{
@@ -274,9 +273,11 @@ namespace SDAP
 				// Display text is OnStreet(From-To) #Plot, for example "Elm(100-200) #3". ItemData
 				// stays empty.
 				retVal.Add(
-					new MyListBoxItem(row["OnStreet"] + "(" + row[1].ToString() + "-" +
-						row[2].ToString() + ") #" + row[3].ToString(), 
-						row[0].ToString(), row[1].ToString(), row[2].ToString(), row[3].ToString(), row[4].ToString(), row[5].ToString()));
+					new MyListBoxItem(row["OnStreet"] + "(" + row[(int)db_PlotLookup.From_Address].ToString() + "-" +
+						row[(int)db_PlotLookup.To_Address].ToString() + ") #" + row[(int)db_PlotLookup.Plot_Number].ToString(), 
+						row[(int)db_PlotLookup.On_Street].ToString(), row[(int)db_PlotLookup.From_Address].ToString(),
+						row[(int)db_PlotLookup.To_Address].ToString(), row[(int)db_PlotLookup.Plot_Number].ToString(),
+						row[(int)db_PlotLookup.Plot_Length].ToString(), row[(int)db_PlotLookup.Row_Width].ToString()));
 			}
 
 			return retVal;
